@@ -1,0 +1,175 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal partial class Module1
+{
+	/// <summary>
+	/// The reasons recorded by DllMain and by the vcclrit start-up. uint.MaxValue means that no
+	/// reason was recorded; see IsInitializationAllowed.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static uint __native_dllmain_reason = uint.MaxValue;
+	[FixedAddressValueType]
+	internal static uint __native_vcclrit_reason = uint.MaxValue;
+
+	/// <summary>
+	/// The default value means that native start-up has not run.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static b.Progress.State __native_startup_state;
+
+	/// <summary>
+	/// afz: per-process start-up is done. agb: native start-up is done. agf: the native runtime
+	/// needs _cexit.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static bool afz;
+	[FixedAddressValueType]
+	internal static bool agb;
+	[FixedAddressValueType]
+	internal static bool agf;
+
+	/// <summary>
+	/// How many domains hold the module.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static int agc;
+
+	/// <summary>
+	/// The process-wide at-exit list that _initatexit_m sets up: its encoded begin and end, and its
+	/// size.
+	/// </summary>
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* agm;
+	[FixedAddressValueType]
+	internal static unsafe delegate*<void>* agn;
+	[FixedAddressValueType]
+	internal static uint agl;
+
+	/// <summary>
+	/// Whether the module has per-process (apk) and native (apl) initialisers to run. This build
+	/// carries no native initialiser tables, so both answer false.
+	/// </summary>
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool apk()
+	{
+		return false;
+	}
+
+	[return: MarshalAs(UnmanagedType.U1)]
+	internal static bool apl()
+	{
+		return false;
+	}
+
+	internal static void apn()
+	{
+		// The counterpart of NativeExitCallback. No native runtime starts here, so agf and
+		// __native_startup_state keep their values.
+		afz = true;
+		agb = true;
+	}
+
+	[DebuggerStepThrough]
+	internal static unsafe void aqb(b.LanguageSupport* self)
+	{
+		if (!AppDomain.CurrentDomain.IsDefaultAppDomain() && NeedsNativeInitialization())
+		{
+			InitializeDefaultAppDomain(self);
+		}
+		moduleInitialized = true;
+		exitHandlerRegistered = 1;
+		InitializeUninitializer(self);
+	}
+
+	internal static unsafe void aqe()
+	{
+		NativeExitCallback(null);
+	}
+
+	internal static void _app_exit_callback()
+	{
+		// Size 0 means that no list was set up. Mono cannot compile a method that reads a
+		// delegate*<void>* field, so the list's fields are read apart from this test.
+		if (__exit_list_size_app_domain != 0u)
+		{
+			RunAppExitList();
+		}
+	}
+
+	internal static void _exit_callback()
+	{
+		if (agl != 0u)
+		{
+			RunExitList();
+		}
+	}
+
+	private static unsafe void RunAppExitList()
+	{
+		RunAtExitList(__onexitbegin_app_domain, __onexitend_app_domain);
+		__exit_list_size_app_domain = 0u;
+	}
+
+	private static unsafe void RunExitList()
+	{
+		RunAtExitList(agm, agn);
+		agl = 0u;
+	}
+
+	private static unsafe void RunAtExitList(void* encodedBegin, void* encodedEnd)
+	{
+		// The entries run last first. Then the list's block and the domain reference that its set-up
+		// took are released.
+		void** begin = (void**)_decode_pointer(encodedBegin);
+		void** end = (void**)_decode_pointer(encodedEnd);
+		while (end > begin)
+		{
+			end--;
+			((delegate*<void>)_decode_pointer(*end))();
+		}
+		Marshal.FreeHGlobal(new IntPtr(begin));
+		ReleaseDomainReference();
+	}
+
+	[DebuggerStepThrough]
+	internal static unsafe void aqq(object lockObject)
+	{
+		// The first lock object gets a new handle, and a later one retargets that handle.
+		if (currentDomainHandle == null)
+		{
+			IntPtr pointer = (IntPtr)GCHandle.Alloc(lockObject);
+			currentDomainHandle = pointer.ToPointer();
+		}
+		else
+		{
+			GCHandle handle = (GCHandle)new IntPtr(currentDomainHandle);
+			handle.Target = lockObject;
+		}
+	}
+
+	[DebuggerStepThrough]
+	internal static object aqr()
+	{
+		ValueType handle = GetCurrentDomainHandle();
+		return handle == null ? null : ((GCHandle)handle).Target;
+	}
+
+	[DebuggerStepThrough]
+	internal static unsafe void aqs()
+	{
+		GCHandle handle = (GCHandle)new IntPtr(currentDomainHandle);
+		handle.Free();
+		currentDomainHandle = null;
+	}
+
+	internal static unsafe void awc(pwiz.vendor_api.Bruker.CompassDataImpl* self)
+	{
+		// The analysis holds the spectrum collection at offset 12 and the analysis at offset 8, and
+		// releases them in that order.
+		FreeHandle((hz*)((nint)self + 12));
+		FreeHandle((ia*)((nint)self + 8));
+	}
+}

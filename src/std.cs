@@ -1,0 +1,73 @@
+// Native C++ standard library types of the module's native half. Module1 only points at them.
+
+namespace std
+{
+	internal struct ai { }
+	internal struct am { }
+	internal struct an { }
+	internal struct aw { }
+	internal struct ax { }
+	internal struct ay { }
+	internal struct ba { }
+	internal struct bd { }
+	internal struct be { }
+	internal struct bf
+	{
+		internal struct const_iterator { }
+	}
+	internal struct bi { }
+	internal struct bj { }
+	internal struct bk { }
+	internal struct bl { }
+	internal struct bm { }
+	internal struct bn { }
+	internal struct bo { }
+	internal struct bp { }
+	internal struct bq { }
+	internal struct br { }
+	internal struct bs { }
+	internal struct bt { }
+	internal struct cn { }
+	internal struct co { }
+	internal struct cv { }
+	internal struct cw { }
+	internal struct exception { }
+	internal struct gl { }
+	internal struct go { }
+	internal struct gv { }
+	internal struct gw { }
+	internal struct gx
+	{
+		internal struct const_iterator { }
+	}
+	internal struct gz { }
+	internal struct ha { }
+	internal struct hb { }
+	internal struct hc { }
+	internal struct hd { }
+	internal struct he { }
+	internal struct hf { }
+	internal struct hg { }
+	internal struct hh
+	{
+		internal struct _Node { }
+	}
+	internal struct hi { }
+	internal struct hj { }
+	internal struct hk { }
+	internal struct hl { }
+	internal struct hm { }
+	internal struct hn { }
+	internal struct hu { }
+	internal struct hv { }
+	internal struct ib { }
+	internal struct ic { }
+	internal struct invalid_argument { }
+	internal struct _Iterator_base_aux { }
+	internal struct locale
+	{
+		internal struct id { }
+	}
+	internal struct out_of_range { }
+	internal struct runtime_error { }
+}
