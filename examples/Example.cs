@@ -12,6 +12,12 @@ internal static unsafe class Example
 
 	private static void Main()
 	{
+		// The module starts first, as its loader would start it.
+		b.LanguageSupport support;
+		Module1.LanguageSupportConstruct(&support);
+		Module1.Initialize(&support);
+		Console.WriteLine("Module: initialised {0}", Module1.moduleInitialized);
+
 		// Agilent: two transitions of one type, which differ first at offset 16.
 		byte* first = stackalloc byte[40];
 		byte* second = stackalloc byte[40];
@@ -63,5 +69,7 @@ internal static unsafe class Example
 		Module1.DeleteMSSpectrumImpl(msSpectrum, 0u);
 		Module1.DeleteCompassDataImpl(analysis, 0u);
 		Console.WriteLine("Bruker: deleted; handles left {0}, {1}, {2}", *(int*)(bruker + 4), *(int*)(compass + 8), *(int*)(compass + 12));
+
+		Module1.LanguageSupportDestroy(&support);
 	}
 }

@@ -81,4 +81,17 @@ public unsafe class BrukerTests
 		Assert.Equal(0, *(int*)(analysis + 8));
 		Assert.Equal(0, *(int*)(analysis + 12));
 	}
+
+	[Fact]
+	public void DeletingWithFlags1FreesTheObjectAndReturnsItsAddress()
+	{
+		void* spectrum = Module1.@new(16u);
+		*(int*)((byte*)spectrum + 4) = Slot(new MSSpectrum());
+		Assert.Equal((nint)spectrum, (nint)Module1.DeleteMSSpectrumImpl((MSSpectrumImpl*)spectrum, 1u));
+
+		void* analysis = Module1.@new(16u);
+		*(int*)((byte*)analysis + 8) = Slot(new MSAnalysis());
+		*(int*)((byte*)analysis + 12) = Slot(new MSSpectrumCollection());
+		Assert.Equal((nint)analysis, (nint)Module1.DeleteCompassDataImpl((CompassDataImpl*)analysis, 1u));
+	}
 }

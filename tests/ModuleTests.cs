@@ -19,6 +19,7 @@ public unsafe class ModuleTests
 		Module1.afz = Module1.agb = false;
 		Module1.ResetExitHandlerRegistered();
 		Module1.ResetExitCallbackDone();
+		Module1.ResetModuleInitialized();
 	}
 
 	[Theory]
@@ -65,6 +66,26 @@ public unsafe class ModuleTests
 			Reset();
 		}
 		Assert.Equal(0, *(int*)&support);
+	}
+
+	[Fact]
+	public void InitializeStartsTheModuleAndRegistersForTheUnloadEvents()
+	{
+		b.LanguageSupport support;
+		Module1.LanguageSupportConstruct(&support);
+		try
+		{
+			Module1.Initialize(&support);
+			Assert.True(Module1.moduleInitialized);
+			Assert.Equal(1, Module1.exitHandlerRegistered);
+			Assert.Equal(1, Module1.agc);
+			Assert.Equal("The C++ module failed to load during registration for the unload events.\n", Module1.GetMessage((gh*)&support));
+		}
+		finally
+		{
+			Module1.LanguageSupportDestroy(&support);
+			Reset();
+		}
 	}
 
 	[Fact]
