@@ -167,8 +167,8 @@ internal partial class Module1
 
 	internal static unsafe void awc(pwiz.vendor_api.Bruker.CompassDataImpl* self)
 	{
-		// The analysis holds the spectrum collection at offset 12 and the analysis at offset 8, and
-		// releases them in that order.
+		// The CompassDataImpl holds the spectrum collection's handle at offset 12 and the analysis's
+		// at offset 8, and frees them in that order, the reverse of their declaration.
 		FreeHandle((hz*)((nint)self + 12));
 		FreeHandle((ia*)((nint)self + 8));
 	}
