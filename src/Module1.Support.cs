@@ -21,59 +21,59 @@ internal partial class Module1
 	internal static b.Progress.State __native_startup_state;
 
 	/// <summary>
-	/// afz: per-process start-up is done. agb: native start-up is done. agf: the native runtime
-	/// needs _cexit.
+	/// Whether per-process start-up is done, whether native start-up is done, and whether the native
+	/// runtime has started and so needs _cexit.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static bool afz;
+	internal static bool perProcessInitialized;
 	[FixedAddressValueType]
-	internal static bool agb;
+	internal static bool nativeInitialized;
 	[FixedAddressValueType]
-	internal static bool agf;
+	internal static bool nativeRuntimeStarted;
 
 	/// <summary>
 	/// How many domains hold the module.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static int agc;
+	internal static int moduleReferenceCount;
 
 	/// <summary>
 	/// The process-wide at-exit list that _initatexit_m sets up: its encoded begin and end, and its
 	/// size.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* agm;
+	internal static unsafe delegate*<void>* __onexitbegin_m;
 	[FixedAddressValueType]
-	internal static unsafe delegate*<void>* agn;
+	internal static unsafe delegate*<void>* __onexitend_m;
 	[FixedAddressValueType]
-	internal static uint agl;
+	internal static uint __exit_list_size;
 
 	/// <summary>
-	/// Whether the module has per-process (apk) and native (apl) initialisers to run. This build
-	/// carries no native initialiser tables, so both answer false.
+	/// Whether the module has per-process and native initialisers to run. This build carries no
+	/// native initialiser tables, so both answer false.
 	/// </summary>
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool apk()
+	internal static bool HasPerProcessInitializers()
 	{
 		return false;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static bool apl()
+	internal static bool HasNativeInitializers()
 	{
 		return false;
 	}
 
-	internal static void apn()
+	internal static void InitializeDefaultDomain()
 	{
-		// The counterpart of NativeExitCallback. No native runtime starts here, so agf and
-		// __native_startup_state keep their values.
-		afz = true;
-		agb = true;
+		// The counterpart of NativeExitCallback. No native runtime starts here, so
+		// nativeRuntimeStarted and __native_startup_state keep their values.
+		perProcessInitialized = true;
+		nativeInitialized = true;
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void aqb(b.LanguageSupport* self)
+	internal static unsafe void InitializeCore(b.LanguageSupport* self)
 	{
 		if (!AppDomain.CurrentDomain.IsDefaultAppDomain() && NeedsNativeInitialization())
 		{
@@ -84,7 +84,7 @@ internal partial class Module1
 		InitializeUninitializer(self);
 	}
 
-	internal static unsafe void aqe()
+	internal static unsafe void UninitializeDefaultDomain()
 	{
 		NativeExitCallback(null);
 	}
@@ -101,7 +101,7 @@ internal partial class Module1
 
 	internal static void _exit_callback()
 	{
-		if (agl != 0u)
+		if (__exit_list_size != 0u)
 		{
 			RunExitList();
 		}
@@ -115,8 +115,8 @@ internal partial class Module1
 
 	private static unsafe void RunExitList()
 	{
-		RunAtExitList(agm, agn);
-		agl = 0u;
+		RunAtExitList(__onexitbegin_m, __onexitend_m);
+		__exit_list_size = 0u;
 	}
 
 	private static unsafe void RunAtExitList(void* encodedBegin, void* encodedEnd)
@@ -135,7 +135,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void aqq(object lockObject)
+	internal static unsafe void SetDomainLock(object lockObject)
 	{
 		// The first lock object gets a new handle, and a later one retargets that handle.
 		if (currentDomainHandle == null)
@@ -151,21 +151,21 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static object aqr()
+	internal static object GetDomainLock()
 	{
 		ValueType handle = GetCurrentDomainHandle();
 		return handle == null ? null : ((GCHandle)handle).Target;
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void aqs()
+	internal static unsafe void FreeDomainLock()
 	{
 		GCHandle handle = (GCHandle)new IntPtr(currentDomainHandle);
 		handle.Free();
 		currentDomainHandle = null;
 	}
 
-	internal static unsafe void awc(pwiz.vendor_api.Bruker.CompassDataImpl* self)
+	internal static unsafe void DestroyCompassDataImpl(pwiz.vendor_api.Bruker.CompassDataImpl* self)
 	{
 		// The CompassDataImpl holds the spectrum collection's handle at offset 12 and the analysis's
 		// at offset 8, and frees them in that order, the reverse of their declaration.

@@ -1073,9 +1073,10 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool NeedsNativeInitialization()
 	{
-		// && binds tighter than ||, so the startup-state check applies only to the apl
-		// alternative. With apk() true and afz false, the result is true whatever the state is.
-		return apk() && !afz || apl() && !agb && __native_startup_state == default;
+		// && binds tighter than ||, so the startup-state check applies only to the native
+		// alternative. With HasPerProcessInitializers() true and perProcessInitialized false, the
+		// result is true whatever the state is.
+		return HasPerProcessInitializers() && !perProcessInitialized || HasNativeInitializers() && !nativeInitialized && __native_startup_state == default;
 	}
 
 	internal static void ResetExitHandlerRegistered()
@@ -1120,7 +1121,7 @@ internal partial class Module1
 		// The message is stored before the step runs. After a failure, GetMessage returns the text
 		// of the last stage that set it.
 		SetTarget((gh*)self, "The C++ module failed to load while attempting to initialize the default appdomain." + "\n");
-		apn();
+		InitializeDefaultDomain();
 	}
 
 	[DebuggerStepThrough]
@@ -1142,18 +1143,18 @@ internal partial class Module1
 		// _exit_callback runs before any flag is cleared, so it still sees the state as it was
 		// before shutdown.
 		_exit_callback();
-		afz = false;
-		// _cexit runs only when agf is set. Clearing agf afterwards keeps a second call from
-		// running it again.
-		if (agf)
+		perProcessInitialized = false;
+		// _cexit runs only when nativeRuntimeStarted is set. Clearing it afterwards keeps a second
+		// call from running it again.
+		if (nativeRuntimeStarted)
 		{
 			_cexit();
 			// The startup state goes back to default after _cexit, and NeedsNativeInitialization
 			// tests for that value.
 			__native_startup_state = default;
-			agf = false;
+			nativeRuntimeStarted = false;
 		}
-		agb = false;
+		nativeInitialized = false;
 		return 0;
 	}
 
@@ -1166,13 +1167,13 @@ internal partial class Module1
 		// several threads.
 		if (exitHandlerRegistered != 0 && Interlocked.Exchange(ref exitCallbackDone, 1) == 0)
 		{
-			// The decrement result is captured before the callback runs. aqe is then chosen only
-			// by whether this was the last reference, whatever the callback does.
-			bool lastReference = Interlocked.Decrement(ref agc) == 0;
+			// The decrement result is captured before the callback runs. UninitializeDefaultDomain
+			// then runs only if this was the last reference, whatever the callback does.
+			bool lastReference = Interlocked.Decrement(ref moduleReferenceCount) == 0;
 			_app_exit_callback();
 			if (lastReference)
 			{
-				aqe();
+				UninitializeDefaultDomain();
 			}
 		}
 	}
@@ -1185,11 +1186,11 @@ internal partial class Module1
 		{
 			// This is the same release sequence as DomainUnload but without the once-only guard,
 			// so it must run only for a count the caller actually took.
-			bool lastReference = Interlocked.Decrement(ref agc) == 0;
+			bool lastReference = Interlocked.Decrement(ref moduleReferenceCount) == 0;
 			RunAppExitCallback();
 			if (lastReference)
 			{
-				aqe();
+				UninitializeDefaultDomain();
 			}
 		}
 		catch (Exception cleanupException)
@@ -1204,30 +1205,31 @@ internal partial class Module1
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal static unsafe void Initialize(b.LanguageSupport* self)
 	{
-		// Records whether agc was incremented, so the catch undoes only a count this call added.
+		// Records whether moduleReferenceCount was incremented, so the catch undoes only a count this
+		// call added.
 		bool referenceTaken = false;
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
 			SetTarget((gh*)self, "The C++ module failed to load." + "\n");
 			// The empty try with the work in finally keeps the increment and the flag together. A
-			// thread abort cannot land between them, so referenceTaken is true exactly when agc
-			// was raised.
+			// thread abort cannot land between them, so referenceTaken is true exactly when
+			// moduleReferenceCount was raised.
 			RuntimeHelpers.PrepareConstrainedRegions();
 			try
 			{
 			}
 			finally
 			{
-				Interlocked.Increment(ref agc);
+				Interlocked.Increment(ref moduleReferenceCount);
 				referenceTaken = true;
 			}
-			aqb(self);
+			InitializeCore(self);
 		}
 		catch (Exception exception)
 		{
-			// If SetTarget throws, no count was taken and Cleanup is skipped. If aqb throws,
-			// Cleanup lowers agc again before the load exception is raised.
+			// If SetTarget throws, no count was taken and Cleanup is skipped. If InitializeCore
+			// throws, Cleanup lowers moduleReferenceCount again before the load exception is raised.
 			if (referenceTaken)
 			{
 				Cleanup(self, exception);
@@ -1303,7 +1305,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasDomain()
 	{
-		return aqr() != null;
+		return GetDomainLock() != null;
 	}
 
 	[DebuggerStepThrough]
@@ -1315,7 +1317,7 @@ internal partial class Module1
 			// the count is 1. A second call without a release makes it 2.
 			object domainToken = new object();
 			currentDomainHandle = null;
-			aqq(domainToken);
+			SetDomainLock(domainToken);
 			domainRefCount = 0;
 		}
 		domainRefCount = domainRefCount + 1;
@@ -1334,12 +1336,12 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void ReleaseDomainReference()
 	{
-		// aqs runs only on the transition to exactly 0, so every AddDomainReference needs one
-		// matching release.
+		// FreeDomainLock runs only on the transition to exactly 0, so every AddDomainReference
+		// needs one matching release.
 		domainRefCount = domainRefCount - 1;
 		if (domainRefCount == 0)
 		{
-			aqs();
+			FreeDomainLock();
 		}
 	}
 
@@ -1357,9 +1359,9 @@ internal partial class Module1
 		IntPtr block = Marshal.AllocHGlobal(128);
 		// The list pointer is stored encoded, so any reader must decode it before use. Begin equal
 		// to end marks an empty list.
-		agm = (delegate*<void>*)_encode_pointer(block.ToPointer());
-		agn = agm;
-		agl = 32u;
+		__onexitbegin_m = (delegate*<void>*)_encode_pointer(block.ToPointer());
+		__onexitend_m = __onexitbegin_m;
+		__exit_list_size = 32u;
 		return 1;
 	}
 
@@ -1918,8 +1920,9 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteCompassDataImpl(pwiz.vendor_api.Bruker.CompassDataImpl* self, uint flags)
 	{
-		awc(self);
-		// awc runs first in every case, and the memory is freed only when bit 0 of flags is set.
+		DestroyCompassDataImpl(self);
+		// DestroyCompassDataImpl runs first in every case, and the memory is freed only when bit 0
+		// of flags is set.
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self);

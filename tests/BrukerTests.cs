@@ -63,7 +63,7 @@ public unsafe class BrukerTests
 		Assert.False(Module1.HasLCData(analysis));
 		Assert.Equal(42u, Module1.GetMSSpectrumCount(analysis));
 		Assert.Equal((pwiz.vendor_api.Bruker.InstrumentFamily)3, Module1.GetInstrumentFamily(analysis));
-		Module1.awc(analysis);
+		Module1.DestroyCompassDataImpl(analysis);
 	}
 
 	[Fact]

@@ -9,14 +9,14 @@ public unsafe class ModuleTests
 {
 	private static void SetStarted(int domains)
 	{
-		Module1.agc = domains;
-		Module1.afz = Module1.agb = true;
+		Module1.moduleReferenceCount = domains;
+		Module1.perProcessInitialized = Module1.nativeInitialized = true;
 	}
 
 	private static void Reset()
 	{
-		Module1.agc = 0;
-		Module1.afz = Module1.agb = false;
+		Module1.moduleReferenceCount = 0;
+		Module1.perProcessInitialized = Module1.nativeInitialized = false;
 		Module1.ResetExitHandlerRegistered();
 		Module1.ResetExitCallbackDone();
 		Module1.ResetModuleInitialized();
@@ -57,8 +57,8 @@ public unsafe class ModuleTests
 		{
 			Module1.InitializeDefaultAppDomain(&support);
 			Assert.Equal("The C++ module failed to load while attempting to initialize the default appdomain.\n", Module1.GetMessage((gh*)&support));
-			Assert.True(Module1.afz);
-			Assert.True(Module1.agb);
+			Assert.True(Module1.perProcessInitialized);
+			Assert.True(Module1.nativeInitialized);
 		}
 		finally
 		{
@@ -78,7 +78,7 @@ public unsafe class ModuleTests
 			Module1.Initialize(&support);
 			Assert.True(Module1.moduleInitialized);
 			Assert.Equal(1, Module1.exitHandlerRegistered);
-			Assert.Equal(1, Module1.agc);
+			Assert.Equal(1, Module1.moduleReferenceCount);
 			Assert.Equal("The C++ module failed to load during registration for the unload events.\n", Module1.GetMessage((gh*)&support));
 		}
 		finally
@@ -95,18 +95,18 @@ public unsafe class ModuleTests
 		try
 		{
 			Module1.DomainUnload(null, EventArgs.Empty);
-			Assert.Equal(2, Module1.agc);
+			Assert.Equal(2, Module1.moduleReferenceCount);
 
 			Module1.exitHandlerRegistered = 1;
 			Module1.DomainUnload(null, EventArgs.Empty);
 			Module1.DomainUnload(null, EventArgs.Empty);
-			Assert.Equal(1, Module1.agc);
-			Assert.True(Module1.afz && Module1.agb);
+			Assert.Equal(1, Module1.moduleReferenceCount);
+			Assert.True(Module1.perProcessInitialized && Module1.nativeInitialized);
 
 			Module1.ResetExitCallbackDone();
 			Module1.DomainUnload(null, EventArgs.Empty);
-			Assert.Equal(0, Module1.agc);
-			Assert.False(Module1.afz || Module1.agb);
+			Assert.Equal(0, Module1.moduleReferenceCount);
+			Assert.False(Module1.perProcessInitialized || Module1.nativeInitialized);
 		}
 		finally
 		{
@@ -121,11 +121,11 @@ public unsafe class ModuleTests
 		try
 		{
 			Module1.Cleanup(null, null);
-			Assert.Equal(1, Module1.agc);
-			Assert.True(Module1.afz && Module1.agb);
+			Assert.Equal(1, Module1.moduleReferenceCount);
+			Assert.True(Module1.perProcessInitialized && Module1.nativeInitialized);
 			Module1.Cleanup(null, null);
-			Assert.Equal(0, Module1.agc);
-			Assert.False(Module1.afz || Module1.agb);
+			Assert.Equal(0, Module1.moduleReferenceCount);
+			Assert.False(Module1.perProcessInitialized || Module1.nativeInitialized);
 		}
 		finally
 		{
@@ -134,14 +134,14 @@ public unsafe class ModuleTests
 	}
 
 	[Fact]
-	public void NativeExitCallbackClearsTheFlagsAndLeavesCexitAloneWhileAgfIsFalse()
+	public void NativeExitCallbackClearsTheFlagsAndLeavesCexitAloneWhileNoNativeRuntimeStarted()
 	{
 		SetStarted(0);
 		Module1.__native_startup_state = (b.Progress.State)1;
 		try
 		{
 			Assert.Equal(0, Module1.NativeExitCallback(null));
-			Assert.False(Module1.afz || Module1.agb);
+			Assert.False(Module1.perProcessInitialized || Module1.nativeInitialized);
 			Assert.Equal((b.Progress.State)1, Module1.__native_startup_state);
 		}
 		finally
