@@ -13,7 +13,7 @@ internal static unsafe class Example
 	private static void Main()
 	{
 		// The module starts first, as its loader would start it.
-		b.LanguageSupport support;
+		CrtImplementationDetails.LanguageSupport support;
 		Module1.LanguageSupportConstruct(&support);
 		Module1.Initialize(&support);
 		Console.WriteLine("Module: initialised {0}", Module1.moduleInitialized);

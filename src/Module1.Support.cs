@@ -18,7 +18,7 @@ internal partial class Module1
 	/// The default value means that native start-up has not run.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static b.Progress.State __native_startup_state;
+	internal static CrtImplementationDetails.Progress.State __native_startup_state;
 
 	/// <summary>
 	/// Whether per-process start-up is done, whether native start-up is done, and whether the native
@@ -73,7 +73,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void InitializeCore(b.LanguageSupport* self)
+	internal static unsafe void InitializeCore(CrtImplementationDetails.LanguageSupport* self)
 	{
 		if (!AppDomain.CurrentDomain.IsDefaultAppDomain() && NeedsNativeInitialization())
 		{

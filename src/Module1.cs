@@ -31,20 +31,20 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal static int exitCallbackDone;
 	[FixedAddressValueType]
-	internal static b.Progress.State nativeInitProgress;
+	internal static CrtImplementationDetails.Progress.State nativeInitProgress;
 
 	[FixedAddressValueType]
 	internal static bool moduleInitialized;
 	[FixedAddressValueType]
-	internal static b.Progress.State vtablesProgress;
+	internal static CrtImplementationDetails.Progress.State vtablesProgress;
 
 	[FixedAddressValueType]
 	internal static int exitHandlerRegistered;
 	[FixedAddressValueType]
-	internal static b.Progress.State defaultDomainProgress;
+	internal static CrtImplementationDetails.Progress.State defaultDomainProgress;
 
 	[FixedAddressValueType]
-	internal static b.Progress.State perDomainProgress;
+	internal static CrtImplementationDetails.Progress.State perDomainProgress;
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
 
@@ -1116,7 +1116,7 @@ internal partial class Module1
 		nativeInitProgress = default;
 	}
 
-	internal static unsafe void InitializeDefaultAppDomain(b.LanguageSupport* self)
+	internal static unsafe void InitializeDefaultAppDomain(CrtImplementationDetails.LanguageSupport* self)
 	{
 		// The message is stored before the step runs. After a failure, GetMessage returns the text
 		// of the last stage that set it.
@@ -1125,7 +1125,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void InitializeUninitializer(b.LanguageSupport* self)
+	internal static unsafe void InitializeUninitializer(CrtImplementationDetails.LanguageSupport* self)
 	{
 		// DomainUnload is registered here, but it does nothing until exitHandlerRegistered becomes
 		// nonzero.
@@ -1180,7 +1180,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static unsafe void Cleanup(b.LanguageSupport* self, Exception innerException)
+	internal static unsafe void Cleanup(CrtImplementationDetails.LanguageSupport* self, Exception innerException)
 	{
 		try
 		{
@@ -1203,7 +1203,7 @@ internal partial class Module1
 
 	[DebuggerStepThrough]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-	internal static unsafe void Initialize(b.LanguageSupport* self)
+	internal static unsafe void Initialize(CrtImplementationDetails.LanguageSupport* self)
 	{
 		// Records whether moduleReferenceCount was incremented, so the catch undoes only a count this
 		// call added.
@@ -1240,7 +1240,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe b.LanguageSupport* LanguageSupportConstruct(b.LanguageSupport* self)
+	internal static unsafe CrtImplementationDetails.LanguageSupport* LanguageSupportConstruct(CrtImplementationDetails.LanguageSupport* self)
 	{
 		// Each LanguageSupportConstruct needs a matching LanguageSupportDestroy. Until then the
 		// handle keeps its message string alive.
@@ -1248,7 +1248,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void LanguageSupportDestroy(b.LanguageSupport* self)
+	internal static unsafe void LanguageSupportDestroy(CrtImplementationDetails.LanguageSupport* self)
 	{
 		FreeHandle((gh*)self);
 	}
@@ -1382,7 +1382,7 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static ModuleHandle GetModuleHandle()
 	{
-		return typeof(b.ThisModule).Module.ModuleHandle;
+		return typeof(CrtImplementationDetails.ThisModule).Module.ModuleHandle;
 	}
 
 	[DebuggerStepThrough]

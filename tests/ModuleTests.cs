@@ -51,7 +51,7 @@ public unsafe class ModuleTests
 	[Fact]
 	public void InitializeDefaultAppDomainLeavesItsMessageAndStartsTheDefaultDomain()
 	{
-		b.LanguageSupport support;
+		CrtImplementationDetails.LanguageSupport support;
 		Module1.LanguageSupportConstruct(&support);
 		try
 		{
@@ -71,7 +71,7 @@ public unsafe class ModuleTests
 	[Fact]
 	public void InitializeStartsTheModuleAndRegistersForTheUnloadEvents()
 	{
-		b.LanguageSupport support;
+		CrtImplementationDetails.LanguageSupport support;
 		Module1.LanguageSupportConstruct(&support);
 		try
 		{
@@ -137,12 +137,12 @@ public unsafe class ModuleTests
 	public void NativeExitCallbackClearsTheFlagsAndLeavesCexitAloneWhileNoNativeRuntimeStarted()
 	{
 		SetStarted(0);
-		Module1.__native_startup_state = (b.Progress.State)1;
+		Module1.__native_startup_state = (CrtImplementationDetails.Progress.State)1;
 		try
 		{
 			Assert.Equal(0, Module1.NativeExitCallback(null));
 			Assert.False(Module1.perProcessInitialized || Module1.nativeInitialized);
-			Assert.Equal((b.Progress.State)1, Module1.__native_startup_state);
+			Assert.Equal((CrtImplementationDetails.Progress.State)1, Module1.__native_startup_state);
 		}
 		finally
 		{

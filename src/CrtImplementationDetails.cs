@@ -1,7 +1,7 @@
 // Start-up types of the module's native half.
 using System.Runtime.InteropServices;
 
-namespace b
+namespace CrtImplementationDetails
 {
 	/// <summary>
 	/// Holds the gh message slot at offset 0.
