@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 namespace CrtImplementationDetails
 {
 	/// <summary>
-	/// Holds the gh message slot at offset 0.
+	/// Holds its message, a gcroot<string>, at offset 0.
 	/// </summary>
 	[StructLayout(LayoutKind.Sequential, Size = 4)]
 	internal struct LanguageSupport { }

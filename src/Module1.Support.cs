@@ -1,3 +1,4 @@
+using EDAL;
 using System;
 using System.Diagnostics;
 using System.Runtime.CompilerServices;
@@ -169,7 +170,7 @@ internal partial class Module1
 	{
 		// The CompassDataImpl holds the spectrum collection's handle at offset 12 and the analysis's
 		// at offset 8, and frees them in that order, the reverse of their declaration.
-		FreeHandle((hz*)((nint)self + 12));
-		FreeHandle((ia*)((nint)self + 8));
+		FreeHandle((gcroot<IMSSpectrumCollection>*)((nint)self + 12));
+		FreeHandle((gcroot<IMSAnalysis>*)((nint)self + 8));
 	}
 }

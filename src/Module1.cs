@@ -876,7 +876,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(bb* self)
+	internal static unsafe void FreeHandle(gcroot<IMsdrDataReader>* self)
 	{
 		// Zeroing the slot after Free leaves no stale handle value behind. Any accessor used on
 		// the slot afterwards converts 0 to a GCHandle, which throws InvalidOperationException.
@@ -887,7 +887,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe bb* SetTarget(bb* self, IMsdrDataReader target)
+	internal static unsafe gcroot<IMsdrDataReader>* SetTarget(gcroot<IMsdrDataReader>* self, IMsdrDataReader target)
 	{
 		// Replaces the target of the existing handle in place, so the slot must already hold an
 		// allocated handle. No new handle is created.
@@ -897,7 +897,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe IMsdrDataReader GetDataReader(bb* self)
+	internal static unsafe IMsdrDataReader GetDataReader(gcroot<IMsdrDataReader>* self)
 	{
 		// The cast throws InvalidCastException if the handle holds another type. A null target
 		// comes back as null.
@@ -907,7 +907,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(bc* self)
+	internal static unsafe void FreeHandle(gcroot<IBDAMSScanFileInformation>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -916,7 +916,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe bc* SetTarget(bc* self, IBDAMSScanFileInformation target)
+	internal static unsafe gcroot<IBDAMSScanFileInformation>* SetTarget(gcroot<IBDAMSScanFileInformation>* self, IBDAMSScanFileInformation target)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -924,7 +924,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe IBDAMSScanFileInformation GetScanFileInformation(bc* self)
+	internal static unsafe IBDAMSScanFileInformation GetScanFileInformation(gcroot<IBDAMSScanFileInformation>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -932,7 +932,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(bg* self)
+	internal static unsafe void FreeHandle(gcroot<IBDASpecData>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -940,7 +940,7 @@ internal partial class Module1
 		*(int*)self = 0;
 	}
 
-	internal static unsafe IBDASpecData GetSpecData(bg* self)
+	internal static unsafe IBDASpecData GetSpecData(gcroot<IBDASpecData>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -948,7 +948,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(bh* self)
+	internal static unsafe void FreeHandle(gcroot<IBDAChromData>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -956,7 +956,7 @@ internal partial class Module1
 		*(int*)self = 0;
 	}
 
-	internal static unsafe IBDAChromData GetChromData(bh* self)
+	internal static unsafe IBDAChromData GetChromData(gcroot<IBDAChromData>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1120,7 +1120,7 @@ internal partial class Module1
 	{
 		// The message is stored before the step runs. After a failure, GetMessage returns the text
 		// of the last stage that set it.
-		SetTarget((gh*)self, "The C++ module failed to load while attempting to initialize the default appdomain." + "\n");
+		SetTarget((gcroot<string>*)self, "The C++ module failed to load while attempting to initialize the default appdomain." + "\n");
 		InitializeDefaultDomain();
 	}
 
@@ -1129,7 +1129,7 @@ internal partial class Module1
 	{
 		// DomainUnload is registered here, but it does nothing until exitHandlerRegistered becomes
 		// nonzero.
-		SetTarget((gh*)self, "The C++ module failed to load during registration for the unload events." + "\n");
+		SetTarget((gcroot<string>*)self, "The C++ module failed to load during registration for the unload events." + "\n");
 		RegisterModuleUninitializer(new EventHandler(DomainUnload));
 	}
 
@@ -1211,7 +1211,7 @@ internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetTarget((gh*)self, "The C++ module failed to load." + "\n");
+			SetTarget((gcroot<string>*)self, "The C++ module failed to load." + "\n");
 			// The empty try with the work in finally keeps the increment and the flag together. A
 			// thread abort cannot land between them, so referenceTaken is true exactly when
 			// moduleReferenceCount was raised.
@@ -1236,7 +1236,7 @@ internal partial class Module1
 			}
 			// The message is read after Cleanup, so it is the text last stored in the handle, not
 			// necessarily the one set at the top of this method.
-			ThrowModuleLoadException(GetMessage((gh*)self), exception);
+			ThrowModuleLoadException(GetMessage((gcroot<string>*)self), exception);
 		}
 	}
 
@@ -1244,17 +1244,17 @@ internal partial class Module1
 	{
 		// Each LanguageSupportConstruct needs a matching LanguageSupportDestroy. Until then the
 		// handle keeps its message string alive.
-		AllocateHandle((gh*)self);
+		AllocateHandle((gcroot<string>*)self);
 		return self;
 	}
 
 	internal static unsafe void LanguageSupportDestroy(CrtImplementationDetails.LanguageSupport* self)
 	{
-		FreeHandle((gh*)self);
+		FreeHandle((gcroot<string>*)self);
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe gh* AllocateHandle(gh* self)
+	internal static unsafe gcroot<string>* AllocateHandle(gcroot<string>* self)
 	{
 		// GCHandle.Alloc(null) makes a normal handle with no target yet. Storing its value in an
 		// int keeps only 32 bits, so all the slot helpers here assume a 32-bit process.
@@ -1264,7 +1264,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(gh* self)
+	internal static unsafe void FreeHandle(gcroot<string>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1273,7 +1273,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe gh* SetTarget(gh* self, string message)
+	internal static unsafe gcroot<string>* SetTarget(gcroot<string>* self, string message)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1281,7 +1281,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe string GetMessage(gh* self)
+	internal static unsafe string GetMessage(gcroot<string>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1553,7 +1553,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(gt* self)
+	internal static unsafe void FreeHandle(gcroot<DataReader>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1562,7 +1562,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe gt* SetTarget(gt* self, DataReader target)
+	internal static unsafe gcroot<DataReader>* SetTarget(gcroot<DataReader>* self, DataReader target)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1570,7 +1570,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe DataReader GetWiffReader(gt* self)
+	internal static unsafe DataReader GetWiffReader(gcroot<DataReader>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1578,7 +1578,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(gu* self)
+	internal static unsafe void FreeHandle(gcroot<MSExperiment>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1586,7 +1586,7 @@ internal partial class Module1
 		*(int*)self = 0;
 	}
 
-	internal static unsafe MSExperiment GetMSExperiment(gu* self)
+	internal static unsafe MSExperiment GetMSExperiment(gcroot<MSExperiment>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1594,7 +1594,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(gy* self)
+	internal static unsafe void FreeHandle(gcroot<MassSpectrum>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1603,7 +1603,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe gy* SetTarget(gy* self, MassSpectrum target)
+	internal static unsafe gcroot<MassSpectrum>* SetTarget(gcroot<MassSpectrum>* self, MassSpectrum target)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1611,7 +1611,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe MassSpectrum GetMassSpectrum(gy* self)
+	internal static unsafe MassSpectrum GetMassSpectrum(gcroot<MassSpectrum>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1836,7 +1836,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(hy* self)
+	internal static unsafe void FreeHandle(gcroot<IMSSpectrum>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1845,7 +1845,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(hz* self)
+	internal static unsafe void FreeHandle(gcroot<IMSSpectrumCollection>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1854,7 +1854,7 @@ internal partial class Module1
 	}
 
 	[DebuggerStepThrough]
-	internal static unsafe void FreeHandle(ia* self)
+	internal static unsafe void FreeHandle(gcroot<IMSAnalysis>* self)
 	{
 		IntPtr pointer = new IntPtr(*(int*)self);
 		GCHandle handle = (GCHandle)pointer;
@@ -1908,7 +1908,7 @@ internal partial class Module1
 	{
 		// The handle slot lives inside the object, so it is freed before the memory can be
 		// released.
-		FreeHandle((hy*)((nint)self + 4));
+		FreeHandle((gcroot<IMSSpectrum>*)((nint)self + 4));
 		// Bit 0 of flags selects freeing the object memory. Without it, only the handle is
 		// released.
 		if ((flags & 1u) != 0u)

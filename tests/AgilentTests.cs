@@ -76,16 +76,16 @@ public unsafe class AgilentTests
 		// target, and FreeHandle zeroes the slot.
 		int agilentSlot = (int)(IntPtr)GCHandle.Alloc(null);
 		Reader reader = new Reader();
-		Module1.SetTarget((bb*)&agilentSlot, reader);
-		Assert.Same(reader, Module1.GetDataReader((bb*)&agilentSlot));
-		Module1.FreeHandle((bb*)&agilentSlot);
+		Module1.SetTarget((gcroot<IMsdrDataReader>*)&agilentSlot, reader);
+		Assert.Same(reader, Module1.GetDataReader((gcroot<IMsdrDataReader>*)&agilentSlot));
+		Module1.FreeHandle((gcroot<IMsdrDataReader>*)&agilentSlot);
 		Assert.Equal(0, agilentSlot);
 
 		int wiffSlot = (int)(IntPtr)GCHandle.Alloc(null);
 		MassSpectrum spectrum = new MassSpectrum();
-		Module1.SetTarget((gy*)&wiffSlot, spectrum);
-		Assert.Same(spectrum, Module1.GetMassSpectrum((gy*)&wiffSlot));
-		Module1.FreeHandle((gy*)&wiffSlot);
+		Module1.SetTarget((gcroot<MassSpectrum>*)&wiffSlot, spectrum);
+		Assert.Same(spectrum, Module1.GetMassSpectrum((gcroot<MassSpectrum>*)&wiffSlot));
+		Module1.FreeHandle((gcroot<MassSpectrum>*)&wiffSlot);
 		Assert.Equal(0, wiffSlot);
 	}
 }

@@ -26,7 +26,7 @@ public unsafe class BrukerTests
 		Assert.Equal(2, Module1.GetMSMSStage(spectrum));
 		Assert.Equal(61.5, Module1.GetRetentionTime(spectrum));
 		Assert.Equal((IonPolarity)1, Module1.GetPolarity(spectrum));
-		Module1.FreeHandle((hy*)(bytes + 4));
+		Module1.FreeHandle((gcroot<IMSSpectrum>*)(bytes + 4));
 	}
 
 	[Fact]

@@ -56,7 +56,7 @@ public unsafe class ModuleTests
 		try
 		{
 			Module1.InitializeDefaultAppDomain(&support);
-			Assert.Equal("The C++ module failed to load while attempting to initialize the default appdomain.\n", Module1.GetMessage((gh*)&support));
+			Assert.Equal("The C++ module failed to load while attempting to initialize the default appdomain.\n", Module1.GetMessage((gcroot<string>*)&support));
 			Assert.True(Module1.perProcessInitialized);
 			Assert.True(Module1.nativeInitialized);
 		}
@@ -79,7 +79,7 @@ public unsafe class ModuleTests
 			Assert.True(Module1.moduleInitialized);
 			Assert.Equal(1, Module1.exitHandlerRegistered);
 			Assert.Equal(1, Module1.moduleReferenceCount);
-			Assert.Equal("The C++ module failed to load during registration for the unload events.\n", Module1.GetMessage((gh*)&support));
+			Assert.Equal("The C++ module failed to load during registration for the unload events.\n", Module1.GetMessage((gcroot<string>*)&support));
 		}
 		finally
 		{
