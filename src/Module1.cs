@@ -78,7 +78,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.runtime_error* RuntimeErrorConstruct(std.runtime_error* self, std.ai* message);
+	public static extern unsafe std.runtime_error* RuntimeErrorConstruct(std.runtime_error* self, std.basic_string* message);
 
 	/// <summary>
 	/// With ThisCall, the first argument is passed as the C++ this pointer.
@@ -175,37 +175,37 @@ internal partial class Module1
 	[DllImport("msvcp90.dll", EntryPoint = "??0?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAE@PBD@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe std.ai* StringConstruct(std.ai* self, sbyte* text);
+	public static extern unsafe std.basic_string* StringConstruct(std.basic_string* self, sbyte* text);
 
 	[DllImport("msvcp90.dll", EntryPoint = "??0?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAE@ABV01@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe std.ai* StringConstruct(std.ai* self, std.ai* other);
+	public static extern unsafe std.basic_string* StringConstruct(std.basic_string* self, std.basic_string* other);
 
 	[DllImport("msvcp90.dll", EntryPoint = "??1?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAE@XZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe void StringDestroy(std.ai* self);
+	public static extern unsafe void StringDestroy(std.basic_string* self);
 
 	[DllImport("msvcp90.dll", EntryPoint = "??4?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAEAAV01@ABV01@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe std.ai* StringAssign(std.ai* self, std.ai* other);
+	public static extern unsafe std.basic_string* StringAssign(std.basic_string* self, std.basic_string* other);
 
 	[DllImport("msvcp90.dll", EntryPoint = "?c_str@?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QBEPBDXZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe sbyte* StringCStr(std.ai* self);
+	public static extern unsafe sbyte* StringCStr(std.basic_string* self);
 
 	[DllImport("msvcp90.dll", EntryPoint = "??_D?$basic_stringstream@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAEXXZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe void StringStreamDestroy(std.ax* self);
+	public static extern unsafe void StringStreamDestroy(std.basic_stringstream* self);
 
 	[DllImport("msvcp90.dll", EntryPoint = "??1?$basic_streambuf@DU?$char_traits@D@std@@@std@@UAE@XZ", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe void StreamBufferDestroy(std.ay* self);
+	public static extern unsafe void StreamBufferDestroy(std.basic_streambuf* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -217,15 +217,15 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.local_time.ao* LocalDateTimeConstruct(boost.local_time.ao* self, boost.posix_time.ptime time, boost.ap* zone);
+	public static extern unsafe boost.local_time.local_date_time* LocalDateTimeConstruct(boost.local_time.local_date_time* self, boost.posix_time.ptime time, boost.ap* zone);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void LocalDateTimeDestroy(boost.local_time.ao* self);
+	public static extern unsafe void LocalDateTimeDestroy(boost.local_time.local_date_time* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.local_time.ao* LocalDateTimeConstruct(boost.local_time.ao* self, boost.local_time.ao* other);
+	public static extern unsafe boost.local_time.local_date_time* LocalDateTimeConstruct(boost.local_time.local_date_time* self, boost.local_time.local_date_time* other);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -241,11 +241,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe aq* DoubleSafeArrayConstruct(aq* self, uint count, double value);
+	public static extern unsafe DoubleSafeArray* DoubleSafeArrayConstruct(DoubleSafeArray* self, uint count, double value);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe ar* FloatSafeArrayConstruct(ar* self, uint count, float value);
+	public static extern unsafe FloatSafeArray* FloatSafeArrayConstruct(FloatSafeArray* self, uint count, float value);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -297,11 +297,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void DoubleSafeArrayDestroy(aq* self);
+	public static extern unsafe void DoubleSafeArrayDestroy(DoubleSafeArray* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void FloatSafeArrayDestroy(ar* self);
+	public static extern unsafe void FloatSafeArrayDestroy(FloatSafeArray* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -409,11 +409,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void DoubleSafeArrayFromVariant(aq* self, tagVARIANT* variant);
+	public static extern unsafe void DoubleSafeArrayFromVariant(DoubleSafeArray* self, tagVARIANT* variant);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void FloatSafeArrayFromVariant(ar* self, tagVARIANT* variant);
+	public static extern unsafe void FloatSafeArrayFromVariant(FloatSafeArray* self, tagVARIANT* variant);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -425,7 +425,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void FormatDestroy(boost.cu* self);
+	public static extern unsafe void FormatDestroy(boost.format* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -585,7 +585,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.out_of_range* OutOfRangeConstruct(std.out_of_range* self, std.ai* message);
+	public static extern unsafe std.out_of_range* OutOfRangeConstruct(std.out_of_range* self, std.basic_string* message);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -602,7 +602,7 @@ internal partial class Module1
 	[DllImport("msvcp90.dll", EntryPoint = "??0?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@std@@QAE@ABV01@@Z", SetLastError = true, CallingConvention = CallingConvention.ThisCall)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe std.ai* StringCopyConstruct(std.ai* self, std.ai* other);
+	public static extern unsafe std.basic_string* StringCopyConstruct(std.basic_string* self, std.basic_string* other);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -622,7 +622,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.ai* StringVectorAt(std.cn* self, uint index);
+	public static extern unsafe std.basic_string* StringVectorAt(std.cn* self, uint index);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -679,7 +679,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe int* StringIndexMapAt(std.gl* self, std.ai* key);
+	public static extern unsafe int* StringIndexMapAt(std.gl* self, std.basic_string* key);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -699,7 +699,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.ai* StringFromInt(std.ai* self, int* value);
+	public static extern unsafe std.basic_string* StringFromInt(std.basic_string* self, int* value);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -740,20 +740,20 @@ internal partial class Module1
 	[DllImport("msvcp90.dll", EntryPoint = "??$?HDU?$char_traits@D@std@@V?$allocator@D@1@@std@@YA?AV?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@0@ABV10@PBD@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe std.ai* StringConcat(std.ai* result, std.ai* left, sbyte* right);
+	public static extern unsafe std.basic_string* StringConcat(std.basic_string* result, std.basic_string* left, sbyte* right);
 
 	[DllImport("msvcp90.dll", EntryPoint = "??$?HDU?$char_traits@D@std@@V?$allocator@D@1@@std@@YA?AV?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@0@PBDABV10@@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public static extern unsafe std.ai* StringConcat(std.ai* result, sbyte* left, std.ai* right);
+	public static extern unsafe std.basic_string* StringConcat(std.basic_string* result, sbyte* left, std.basic_string* right);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.local_time.ao* LocalDateTimeConstruct(boost.local_time.ao* self, boost.date_time.special_values value, boost.ap* zone);
+	public static extern unsafe boost.local_time.local_date_time* LocalDateTimeConstruct(boost.local_time.local_date_time* self, boost.date_time.special_values value, boost.ap* zone);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void DoubleSafeArrayRelease(aq* self);
+	public static extern unsafe void DoubleSafeArrayRelease(DoubleSafeArray* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -840,24 +840,24 @@ internal partial class Module1
 	/// The four arrays sit 16 bytes apart from offset 16 to 64, and the transition map follows at
 	/// 80. These offsets must match the native MassHunterDataImpl layout.
 	/// </summary>
-	internal static unsafe aq* GetTicTimes(pwiz.vendor_api.Agilent.MassHunterDataImpl* self)
+	internal static unsafe DoubleSafeArray* GetTicTimes(pwiz.vendor_api.Agilent.MassHunterDataImpl* self)
 	{
-		return (aq*)((nint)self + 16);
+		return (DoubleSafeArray*)((nint)self + 16);
 	}
 
-	internal static unsafe aq* GetBpcTimes(pwiz.vendor_api.Agilent.MassHunterDataImpl* self)
+	internal static unsafe DoubleSafeArray* GetBpcTimes(pwiz.vendor_api.Agilent.MassHunterDataImpl* self)
 	{
-		return (aq*)((nint)self + 32);
+		return (DoubleSafeArray*)((nint)self + 32);
 	}
 
-	internal static unsafe ar* GetTicIntensities(pwiz.vendor_api.Agilent.MassHunterDataImpl* self)
+	internal static unsafe FloatSafeArray* GetTicIntensities(pwiz.vendor_api.Agilent.MassHunterDataImpl* self)
 	{
-		return (ar*)((nint)self + 48);
+		return (FloatSafeArray*)((nint)self + 48);
 	}
 
-	internal static unsafe ar* GetBpcIntensities(pwiz.vendor_api.Agilent.MassHunterDataImpl* self)
+	internal static unsafe FloatSafeArray* GetBpcIntensities(pwiz.vendor_api.Agilent.MassHunterDataImpl* self)
 	{
-		return (ar*)((nint)self + 64);
+		return (FloatSafeArray*)((nint)self + 64);
 	}
 
 	internal static unsafe void DestroySharedPtr(boost.au* self)
@@ -1625,7 +1625,7 @@ internal partial class Module1
 
 	internal static unsafe void DestroyNodeString(std.hc* self)
 	{
-		StringDestroy((std.ai*)self);
+		StringDestroy((std.basic_string*)self);
 	}
 
 	internal static unsafe void DestroyTree(std.hd* self)
@@ -1677,7 +1677,7 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteStringNode(std.hh._Node* self, uint flags)
 	{
-		StringDestroy((std.ai*)(std.hc*)((nint)self + 12));
+		StringDestroy((std.basic_string*)(std.hc*)((nint)self + 12));
 		// Bit 0 of flags also frees the node memory. Without it only the string at offset 12 is
 		// destroyed, and the memory is left to the caller.
 		if ((flags & 1u) != 0u)

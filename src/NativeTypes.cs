@@ -1,8 +1,9 @@
 // Native types of the module's native half in the global namespace. Module1 only points at them.
 using System.Runtime.InteropServices;
 
-internal struct aq { }
-internal struct ar { }
+// Arrays of doubles and of floats, which can be filled from a VARIANT.
+internal struct DoubleSafeArray { }
+internal struct FloatSafeArray { }
 internal struct tagVARIANT { }
 internal struct _s__ThrowInfo { }
 internal struct _EXCEPTION_POINTERS { }

@@ -10,8 +10,8 @@ namespace boost
 	internal struct au { }
 	internal struct av { }
 	internal struct bad_lexical_cast { }
-	internal struct cu { }
 	internal struct df { }
+	internal struct format { }
 	internal struct exception { }
 	internal struct gm { }
 	internal struct gn { }
@@ -95,7 +95,7 @@ namespace boost
 
 	namespace local_time
 	{
-		internal struct ao { }
+		internal struct local_date_time { }
 	}
 
 	namespace math

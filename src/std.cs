@@ -2,13 +2,14 @@
 
 namespace std
 {
-	internal struct ai { }
 	internal struct am { }
 	internal struct an { }
 	internal struct aw { }
-	internal struct ax { }
-	internal struct ay { }
 	internal struct ba { }
+	// The char instantiations of basic_string, basic_stringstream and basic_streambuf.
+	internal struct basic_string { }
+	internal struct basic_stringstream { }
+	internal struct basic_streambuf { }
 	internal struct bd { }
 	internal struct be { }
 	internal struct bf
