@@ -217,7 +217,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.local_time.local_date_time* LocalDateTimeConstruct(boost.local_time.local_date_time* self, boost.posix_time.ptime time, boost.ap* zone);
+	public static extern unsafe boost.local_time.local_date_time* LocalDateTimeConstruct(boost.local_time.local_date_time* self, boost.posix_time.ptime time, boost.local_time.time_zone_ptr* zone);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -229,7 +229,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.ap* TimeZonePtrConstruct(boost.ap* self);
+	public static extern unsafe boost.local_time.time_zone_ptr* TimeZonePtrConstruct(boost.local_time.time_zone_ptr* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -265,11 +265,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.an* TransitionIndexMapConstruct(std.an* self);
+	public static extern unsafe std.map<pwiz.vendor_api.Agilent.Transition, int>* TransitionIndexMapConstruct(std.map<pwiz.vendor_api.Agilent.Transition, int>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe int* TransitionIndexMapAt(std.an* self, pwiz.vendor_api.Agilent.Transition* key);
+	public static extern unsafe int* TransitionIndexMapAt(std.map<pwiz.vendor_api.Agilent.Transition, int>* self, pwiz.vendor_api.Agilent.Transition* key);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -305,11 +305,11 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.al* MassHunterDataImplPtrConstruct(boost.al* self, pwiz.vendor_api.Agilent.MassHunterDataImpl* target);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.Agilent.MassHunterDataImpl>* MassHunterDataImplPtrConstruct(boost.shared_ptr<pwiz.vendor_api.Agilent.MassHunterDataImpl>* self, pwiz.vendor_api.Agilent.MassHunterDataImpl* target);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.ak* MassHunterDataPtrConstruct(boost.ak* self, boost.al* other);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.Agilent.MassHunterData>* MassHunterDataPtrConstruct(boost.shared_ptr<pwiz.vendor_api.Agilent.MassHunterData>* self, boost.shared_ptr<pwiz.vendor_api.Agilent.MassHunterDataImpl>* other);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -317,23 +317,23 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.au* ChromatogramImplPtrConstruct(boost.au* self, pwiz.vendor_api.Agilent.ChromatogramImpl* target);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.Agilent.ChromatogramImpl>* ChromatogramImplPtrConstruct(boost.shared_ptr<pwiz.vendor_api.Agilent.ChromatogramImpl>* self, pwiz.vendor_api.Agilent.ChromatogramImpl* target);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.at* ChromatogramPtrConstruct(boost.at* self, boost.au* other, boost.detail.sp_empty tag);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.Agilent.Chromatogram>* ChromatogramPtrConstruct(boost.shared_ptr<pwiz.vendor_api.Agilent.Chromatogram>* self, boost.shared_ptr<pwiz.vendor_api.Agilent.ChromatogramImpl>* other, boost.detail.sp_empty tag);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.av* AgilentSpectrumImplPtrConstruct(boost.av* self, pwiz.vendor_api.Agilent.SpectrumImpl* target);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.Agilent.SpectrumImpl>* AgilentSpectrumImplPtrConstruct(boost.shared_ptr<pwiz.vendor_api.Agilent.SpectrumImpl>* self, pwiz.vendor_api.Agilent.SpectrumImpl* target);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void DoubleVectorResize(std.aw* self, uint count);
+	public static extern unsafe void DoubleVectorResize(std.vector<double>* self, uint count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe double* DoubleVectorAt(std.aw* self, uint index);
+	public static extern unsafe double* DoubleVectorAt(std.vector<double>* self, uint index);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -606,60 +606,60 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.cn* StringVectorConstruct(std.cn* self);
+	public static extern unsafe std.vector<std.basic_string>* StringVectorConstruct(std.vector<std.basic_string>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void StringVectorDestroy(std.cn* self);
+	public static extern unsafe void StringVectorDestroy(std.vector<std.basic_string>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void StringVectorResize(std.cn* self, uint count);
+	public static extern unsafe void StringVectorResize(std.vector<std.basic_string>* self, uint count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe uint StringVectorSize(std.cn* self);
+	public static extern unsafe uint StringVectorSize(std.vector<std.basic_string>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.basic_string* StringVectorAt(std.cn* self, uint index);
+	public static extern unsafe std.basic_string* StringVectorAt(std.vector<std.basic_string>* self, uint index);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.aw* DoubleVectorConstruct(std.aw* self);
+	public static extern unsafe std.vector<double>* DoubleVectorConstruct(std.vector<double>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void DoubleVectorDestroy(std.aw* self);
+	public static extern unsafe void DoubleVectorDestroy(std.vector<double>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.co* DoubleVectorBegin(std.aw* self, std.co* result);
+	public static extern unsafe std.co* DoubleVectorBegin(std.vector<double>* self, std.co* result);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.co* DoubleVectorEnd(std.aw* self, std.co* result);
+	public static extern unsafe std.co* DoubleVectorEnd(std.vector<double>* self, std.co* result);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe uint DoubleVectorSize(std.aw* self);
+	public static extern unsafe uint DoubleVectorSize(std.vector<double>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	public static extern unsafe bool DoubleVectorEmpty(std.aw* self);
+	public static extern unsafe bool DoubleVectorEmpty(std.vector<double>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe double* DoubleVectorConstAt(std.aw* self, uint index);
+	public static extern unsafe double* DoubleVectorConstAt(std.vector<double>* self, uint index);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.go* MzRangeSetConstruct(std.go* self);
+	public static extern unsafe std.set<std.pair<double, double>>* MzRangeSetConstruct(std.set<std.pair<double, double>>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.gv* MzRangeSetInsert(std.go* self, std.gw* value);
+	public static extern unsafe std.gv* MzRangeSetInsert(std.set<std.pair<double, double>>* self, std.pair<double, double>* value);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -667,19 +667,19 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.gx.const_iterator* MzRangeTreeFind(std.gx* self, std.gx.const_iterator* result, std.gw* key);
+	public static extern unsafe std.gx.const_iterator* MzRangeTreeFind(std.gx* self, std.gx.const_iterator* result, std.pair<double, double>* key);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe pwiz.vendor_api.ABI.ExperimentImpl* ExperimentImplPtrGet(boost.gn* self);
+	public static extern unsafe pwiz.vendor_api.ABI.ExperimentImpl* ExperimentImplPtrGet(boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.gl* StringIndexMapConstruct(std.gl* self);
+	public static extern unsafe std.map<std.basic_string, int>* StringIndexMapConstruct(std.map<std.basic_string, int>* self);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe int* StringIndexMapAt(std.gl* self, std.basic_string* key);
+	public static extern unsafe int* StringIndexMapAt(std.map<std.basic_string, int>* self, std.basic_string* key);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -703,39 +703,39 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.gn* ExperimentImplPtrConstruct(boost.gn* self, pwiz.vendor_api.ABI.ExperimentImpl* target);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>* ExperimentImplPtrConstruct(boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>* self, pwiz.vendor_api.ABI.ExperimentImpl* target);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.gm* ExperimentPtrConstruct(boost.gm* self, boost.gn* other, boost.detail.sp_empty tag);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.ABI.Experiment>* ExperimentPtrConstruct(boost.shared_ptr<pwiz.vendor_api.ABI.Experiment>* self, boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>* other, boost.detail.sp_empty tag);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe std.gw* MzRangeConstruct(std.gw* self, double first, double second);
+	public static extern unsafe std.pair<double, double>* MzRangeConstruct(std.pair<double, double>* self, double first, double second);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void DoubleVectorAssignRange(std.aw* self, std.co first, std.co last);
+	public static extern unsafe void DoubleVectorAssignRange(std.vector<double>* self, std.co first, std.co last);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.gn* ExperimentImplPtrFromExperimentPtr(boost.gn* self, boost.gm* other);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>* ExperimentImplPtrFromExperimentPtr(boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>* self, boost.shared_ptr<pwiz.vendor_api.ABI.Experiment>* other);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.gq* AbiSpectrumImplPtrConstruct(boost.gq* self, pwiz.vendor_api.ABI.SpectrumImpl* target);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.ABI.SpectrumImpl>* AbiSpectrumImplPtrConstruct(boost.shared_ptr<pwiz.vendor_api.ABI.SpectrumImpl>* self, pwiz.vendor_api.ABI.SpectrumImpl* target);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.gp* AbiSpectrumPtrConstruct(boost.gp* self, boost.gq* other, boost.detail.sp_empty tag);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.ABI.Spectrum>* AbiSpectrumPtrConstruct(boost.shared_ptr<pwiz.vendor_api.ABI.Spectrum>* self, boost.shared_ptr<pwiz.vendor_api.ABI.SpectrumImpl>* other, boost.detail.sp_empty tag);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.gs* WiffFileImplPtrConstruct(boost.gs* self, pwiz.vendor_api.ABI.WiffFileImpl* target);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.ABI.WiffFileImpl>* WiffFileImplPtrConstruct(boost.shared_ptr<pwiz.vendor_api.ABI.WiffFileImpl>* self, pwiz.vendor_api.ABI.WiffFileImpl* target);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.gr* WiffFilePtrConstruct(boost.gr* self, boost.gs* other);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.ABI.WiffFile>* WiffFilePtrConstruct(boost.shared_ptr<pwiz.vendor_api.ABI.WiffFile>* self, boost.shared_ptr<pwiz.vendor_api.ABI.WiffFileImpl>* other);
 
 	[DllImport("msvcp90.dll", EntryPoint = "??$?HDU?$char_traits@D@std@@V?$allocator@D@1@@std@@YA?AV?$basic_string@DU?$char_traits@D@std@@V?$allocator@D@2@@0@ABV10@PBD@Z", SetLastError = true, CallingConvention = CallingConvention.Cdecl)]
 	[SuppressUnmanagedCodeSecurity]
@@ -749,7 +749,7 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.local_time.local_date_time* LocalDateTimeConstruct(boost.local_time.local_date_time* self, boost.date_time.special_values value, boost.ap* zone);
+	public static extern unsafe boost.local_time.local_date_time* LocalDateTimeConstruct(boost.local_time.local_date_time* self, boost.date_time.special_values value, boost.local_time.time_zone_ptr* zone);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
@@ -757,27 +757,27 @@ internal partial class Module1
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.hw* MSSpectrumImplPtrConstruct(boost.hw* self, pwiz.vendor_api.Bruker.MSSpectrumImpl* target);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.Bruker.MSSpectrumImpl>* MSSpectrumImplPtrConstruct(boost.shared_ptr<pwiz.vendor_api.Bruker.MSSpectrumImpl>* self, pwiz.vendor_api.Bruker.MSSpectrumImpl* target);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe boost.hx* CompassDataImplPtrConstruct(boost.hx* self, pwiz.vendor_api.Bruker.CompassDataImpl* target);
+	public static extern unsafe boost.shared_ptr<pwiz.vendor_api.Bruker.CompassDataImpl>* CompassDataImplPtrConstruct(boost.shared_ptr<pwiz.vendor_api.Bruker.CompassDataImpl>* self, pwiz.vendor_api.Bruker.CompassDataImpl* target);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void IsolationModeVectorResize(std.hu* self, uint count);
+	public static extern unsafe void IsolationModeVectorResize(std.vector<pwiz.vendor_api.Bruker.IsolationMode>* self, uint count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe pwiz.vendor_api.Bruker.IsolationMode* IsolationModeVectorAt(std.hu* self, uint index);
+	public static extern unsafe pwiz.vendor_api.Bruker.IsolationMode* IsolationModeVectorAt(std.vector<pwiz.vendor_api.Bruker.IsolationMode>* self, uint index);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe void FragmentationModeVectorResize(std.hv* self, uint count);
+	public static extern unsafe void FragmentationModeVectorResize(std.vector<pwiz.vendor_api.Bruker.FragmentationMode>* self, uint count);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged | MethodImplOptions.PreserveSig)]
-	public static extern unsafe pwiz.vendor_api.Bruker.FragmentationMode* FragmentationModeVectorAt(std.hv* self, uint index);
+	public static extern unsafe pwiz.vendor_api.Bruker.FragmentationMode* FragmentationModeVectorAt(std.vector<pwiz.vendor_api.Bruker.FragmentationMode>* self, uint index);
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool TransitionLessThan(pwiz.vendor_api.Agilent.Transition* self, pwiz.vendor_api.Agilent.Transition* rhs)
@@ -804,14 +804,14 @@ internal partial class Module1
 		return *(double*)((nint)self + 32) < *(double*)((nint)rhs + 32);
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.al* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.Agilent.MassHunterDataImpl>* self)
 	{
 		// The shared_count follows the 4-byte stored pointer, hence offset 4. Only the count is
 		// released, and the pointer field keeps its old value.
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.ak* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.Agilent.MassHunterData>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
@@ -821,12 +821,12 @@ internal partial class Module1
 		TransitionTreeDestroy((std.bd*)self);
 	}
 
-	internal static unsafe void DestroyTransitionIndexMap(std.an* self)
+	internal static unsafe void DestroyTransitionIndexMap(std.map<pwiz.vendor_api.Agilent.Transition, int>* self)
 	{
 		TransitionIndexTreeDestroy((std.bf*)self);
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.ap* self)
+	internal static unsafe void DestroySharedPtr(boost.local_time.time_zone_ptr* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
@@ -860,17 +860,17 @@ internal partial class Module1
 		return (FloatSafeArray*)((nint)self + 64);
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.au* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.Agilent.ChromatogramImpl>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.at* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.Agilent.Chromatogram>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.av* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.Agilent.SpectrumImpl>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
@@ -1009,7 +1009,7 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void CopyToDoubleVector(double[] managedArray, std.aw* stdVector)
+	internal static unsafe void CopyToDoubleVector(double[] managedArray, std.vector<double>* stdVector)
 	{
 		// Resizing first makes every DoubleVectorAt index valid. An empty array leaves the vector
 		// with size 0.
@@ -1415,17 +1415,17 @@ internal partial class Module1
 	{
 		// The spectrum holds a shared pointer to its experiment at offset 4. These read through it
 		// with the same offsets 12, 16 and 20 that the ExperimentImpl accessors use.
-		return *(int*)((nint)ExperimentImplPtrGet((boost.gn*)((nint)self + 4)) + 12);
+		return *(int*)((nint)ExperimentImplPtrGet((boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>*)((nint)self + 4)) + 12);
 	}
 
 	internal static unsafe int GetPeriodIndex(pwiz.vendor_api.ABI.SpectrumImpl* self)
 	{
-		return *(int*)((nint)ExperimentImplPtrGet((boost.gn*)((nint)self + 4)) + 16);
+		return *(int*)((nint)ExperimentImplPtrGet((boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>*)((nint)self + 4)) + 16);
 	}
 
 	internal static unsafe int GetExperimentIndex(pwiz.vendor_api.ABI.SpectrumImpl* self)
 	{
-		return *(int*)((nint)ExperimentImplPtrGet((boost.gn*)((nint)self + 4)) + 20);
+		return *(int*)((nint)ExperimentImplPtrGet((boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>*)((nint)self + 4)) + 20);
 	}
 
 	internal static unsafe int GetCycle(pwiz.vendor_api.ABI.SpectrumImpl* self)
@@ -1459,22 +1459,22 @@ internal partial class Module1
 		return *(double*)((nint)self + 56);
 	}
 
-	internal static unsafe void DestroyStringIndexMap(std.gl* self)
+	internal static unsafe void DestroyStringIndexMap(std.map<std.basic_string, int>* self)
 	{
 		StringIndexTreeDestroy((std.gz*)self);
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.gn* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.ABI.ExperimentImpl>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.gm* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.ABI.Experiment>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
 
-	internal static unsafe void DestroyMzRangeSet(std.go* self)
+	internal static unsafe void DestroyMzRangeSet(std.set<std.pair<double, double>>* self)
 	{
 		MzRangeTreeDestroy((std.gx*)self);
 	}
@@ -1483,7 +1483,7 @@ internal partial class Module1
 	{
 		// Cycles are 1-based: cycle 1 reads element 0. Cycle 0 wraps to uint.MaxValue, so callers
 		// must pass at least 1.
-		return *DoubleVectorConstAt((std.aw*)((nint)self + 24), (uint)(cycle - 1));
+		return *DoubleVectorConstAt((std.vector<double>*)((nint)self + 24), (uint)(cycle - 1));
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
@@ -1515,7 +1515,7 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe boost.gm* AssignSharedPtr(boost.gm* self, boost.gm* other)
+	internal static unsafe boost.shared_ptr<pwiz.vendor_api.ABI.Experiment>* AssignSharedPtr(boost.shared_ptr<pwiz.vendor_api.ABI.Experiment>* self, boost.shared_ptr<pwiz.vendor_api.ABI.Experiment>* other)
 	{
 		*(int*)self = *(int*)other;
 		// The raw pointer is copied first, then SharedCountAssign moves the count. Both halves
@@ -1524,30 +1524,30 @@ internal partial class Module1
 		return self;
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.gp* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.ABI.Spectrum>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
 
 	[SpecialName]
-	internal static unsafe boost.gp* AssignSharedPtr(boost.gp* self, boost.gp* other)
+	internal static unsafe boost.shared_ptr<pwiz.vendor_api.ABI.Spectrum>* AssignSharedPtr(boost.shared_ptr<pwiz.vendor_api.ABI.Spectrum>* self, boost.shared_ptr<pwiz.vendor_api.ABI.Spectrum>* other)
 	{
 		*(int*)self = *(int*)other;
 		SharedCountAssign((boost.detail.shared_count*)((nint)self + 4), (boost.detail.shared_count*)((nint)other + 4));
 		return self;
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.gq* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.ABI.SpectrumImpl>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.gs* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.ABI.WiffFileImpl>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.gr* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.ABI.WiffFile>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
@@ -1742,7 +1742,7 @@ internal partial class Module1
 		return ((IMSSpectrum)handle.Target).RetentionTime;
 	}
 
-	internal static unsafe void GetIsolationData(pwiz.vendor_api.Bruker.MSSpectrumImpl* self, std.aw* isolatedMZs, std.hu* isolationModes)
+	internal static unsafe void GetIsolationData(pwiz.vendor_api.Bruker.MSSpectrumImpl* self, std.vector<double>* isolatedMZs, std.vector<pwiz.vendor_api.Bruker.IsolationMode>* isolationModes)
 	{
 		object mzData = null;
 		Array modes = null;
@@ -1763,7 +1763,7 @@ internal partial class Module1
 		CopyIsolationModes((IsolationModes[])modes, isolationModes);
 	}
 
-	internal static unsafe void GetFragmentationData(pwiz.vendor_api.Bruker.MSSpectrumImpl* self, std.aw* fragmentedMZs, std.hv* fragmentationModes)
+	internal static unsafe void GetFragmentationData(pwiz.vendor_api.Bruker.MSSpectrumImpl* self, std.vector<double>* fragmentedMZs, std.vector<pwiz.vendor_api.Bruker.FragmentationMode>* fragmentationModes)
 	{
 		object mzData = null;
 		Array modes = null;
@@ -1825,12 +1825,12 @@ internal partial class Module1
 		return (pwiz.vendor_api.Bruker.InstrumentFamily)((IMSAnalysis)handle.Target).InstrumentFamily;
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.hw* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.Bruker.MSSpectrumImpl>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
 
-	internal static unsafe void DestroySharedPtr(boost.hx* self)
+	internal static unsafe void DestroySharedPtr(boost.shared_ptr<pwiz.vendor_api.Bruker.CompassDataImpl>* self)
 	{
 		SharedCountDestroy((boost.detail.shared_count*)((nint)self + 4));
 	}
@@ -1862,7 +1862,7 @@ internal partial class Module1
 		*(int*)self = 0;
 	}
 
-	internal static unsafe void CopyIsolationModes(IsolationModes[] managedArray, std.hu* stdVector)
+	internal static unsafe void CopyIsolationModes(IsolationModes[] managedArray, std.vector<pwiz.vendor_api.Bruker.IsolationMode>* stdVector)
 	{
 		// Resizing first makes every index in the loop valid. An empty array leaves the vector
 		// empty.
@@ -1873,7 +1873,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void CopyFragmentationModes(FragmentationModes[] managedArray, std.hv* stdVector)
+	internal static unsafe void CopyFragmentationModes(FragmentationModes[] managedArray, std.vector<pwiz.vendor_api.Bruker.FragmentationMode>* stdVector)
 	{
 		FragmentationModeVectorResize(stdVector, (uint)managedArray.Length);
 		for (int index = 0; index < managedArray.Length; index++)

@@ -3,24 +3,11 @@
 namespace boost
 {
 	internal struct aj { }
-	internal struct ak { }
-	internal struct al { }
-	internal struct ap { }
-	internal struct at { }
-	internal struct au { }
-	internal struct av { }
 	internal struct bad_lexical_cast { }
 	internal struct df { }
-	internal struct format { }
 	internal struct exception { }
-	internal struct gm { }
-	internal struct gn { }
-	internal struct gp { }
-	internal struct gq { }
-	internal struct gr { }
-	internal struct gs { }
-	internal struct hw { }
-	internal struct hx { }
+	internal struct format { }
+	internal struct shared_ptr<T> { }
 
 	namespace date_time
 	{
@@ -96,6 +83,7 @@ namespace boost
 	namespace local_time
 	{
 		internal struct local_date_time { }
+		internal struct time_zone_ptr { }
 	}
 
 	namespace math

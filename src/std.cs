@@ -3,8 +3,6 @@
 namespace std
 {
 	internal struct am { }
-	internal struct an { }
-	internal struct aw { }
 	internal struct ba { }
 	// The char instantiations of basic_string, basic_stringstream and basic_streambuf.
 	internal struct basic_string { }
@@ -28,15 +26,11 @@ namespace std
 	internal struct br { }
 	internal struct bs { }
 	internal struct bt { }
-	internal struct cn { }
 	internal struct co { }
 	internal struct cv { }
 	internal struct cw { }
 	internal struct exception { }
-	internal struct gl { }
-	internal struct go { }
 	internal struct gv { }
-	internal struct gw { }
 	internal struct gx
 	{
 		internal struct const_iterator { }
@@ -59,8 +53,6 @@ namespace std
 	internal struct hl { }
 	internal struct hm { }
 	internal struct hn { }
-	internal struct hu { }
-	internal struct hv { }
 	internal struct ib { }
 	internal struct ic { }
 	internal struct invalid_argument { }
@@ -69,6 +61,10 @@ namespace std
 	{
 		internal struct id { }
 	}
+	internal struct map<TKey, TValue> { }
 	internal struct out_of_range { }
+	internal struct pair<T1, T2> { }
 	internal struct runtime_error { }
+	internal struct set<T> { }
+	internal struct vector<T> { }
 }
