@@ -1120,7 +1120,7 @@ internal partial class Module1
 	{
 		// The message is stored before the step runs. After a failure, GetMessage returns the text
 		// of the last stage that set it.
-		SetTarget((gcroot<string>*)self, "The C++ module failed to load while attempting to initialize the default appdomain." + "\n");
+		SetTarget((gcroot<string>*)self, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
 		InitializeDefaultDomain();
 	}
 
@@ -1129,7 +1129,7 @@ internal partial class Module1
 	{
 		// DomainUnload is registered here, but it does nothing until exitHandlerRegistered becomes
 		// nonzero.
-		SetTarget((gcroot<string>*)self, "The C++ module failed to load during registration for the unload events." + "\n");
+		SetTarget((gcroot<string>*)self, "The C++ module failed to load during registration for the unload events.\n");
 		RegisterModuleUninitializer(new EventHandler(DomainUnload));
 	}
 
@@ -1211,7 +1211,7 @@ internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			SetTarget((gcroot<string>*)self, "The C++ module failed to load." + "\n");
+			SetTarget((gcroot<string>*)self, "The C++ module failed to load.\n");
 			// The empty try with the work in finally keeps the increment and the flag together. A
 			// thread abort cannot land between them, so referenceTaken is true exactly when
 			// moduleReferenceCount was raised.
@@ -1296,7 +1296,7 @@ internal partial class Module1
 		if (currentDomainHandle != null)
 		{
 			IntPtr pointer = new IntPtr(currentDomainHandle);
-			return (ValueType)GCHandle.FromIntPtr(pointer);
+			return GCHandle.FromIntPtr(pointer);
 		}
 		return null;
 	}
@@ -1677,14 +1677,14 @@ internal partial class Module1
 
 	internal static unsafe void* DeleteStringNode(std.hh._Node* self, uint flags)
 	{
-		StringDestroy((std.basic_string*)(std.hc*)((nint)self + 12));
+		StringDestroy((std.basic_string*)((nint)self + 12));
 		// Bit 0 of flags also frees the node memory. Without it only the string at offset 12 is
 		// destroyed, and the memory is left to the caller.
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)self);
+			delete(self);
 		}
-		return (void*)self;
+		return self;
 	}
 
 	internal static unsafe void DestroyCountedBase(boost.detail.ho* self)
@@ -1913,9 +1913,9 @@ internal partial class Module1
 		// released.
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)self);
+			delete(self);
 		}
-		return (void*)self;
+		return self;
 	}
 
 	internal static unsafe void* DeleteCompassDataImpl(pwiz.vendor_api.Bruker.CompassDataImpl* self, uint flags)
@@ -1925,8 +1925,8 @@ internal partial class Module1
 		// of flags is set.
 		if ((flags & 1u) != 0u)
 		{
-			delete((void*)self);
+			delete(self);
 		}
-		return (void*)self;
+		return self;
 	}
 }
