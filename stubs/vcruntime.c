@@ -1,6 +1,6 @@
 /*
- * A stand-in for the three Visual C++ 2008 runtime exports (msvcm90.dll, msvcr90.dll) that the
- * runnable jobs of Module1 call. src/Program.dll.config maps each DllImport entry name to its
+ * A stand-in for the three Visual C++ 2008 runtime exports (msvcm90.dll, msvcr90.dll) that
+ * Module1 calls here. src/Program.dll.config maps each DllImport entry name to its
  * function here. The rest of the runtime is not here.
  */
 #include <stdlib.h>

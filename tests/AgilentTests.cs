@@ -72,8 +72,8 @@ public unsafe class AgilentTests
 	[Fact]
 	public void SlotKeepsItsReaderUntilFreed()
 	{
-		// A3 (Agilent) and W4 (ABI) slots: a caller allocates the handle, Module1 sets and reads its
-		// target, and FreeHandle zeroes the slot.
+		// Agilent and ABI slots: a caller allocates the handle, Module1 sets and reads its target, and
+		// FreeHandle zeroes the slot.
 		int agilentSlot = (int)(IntPtr)GCHandle.Alloc(null);
 		Reader reader = new Reader();
 		Module1.SetTarget((gcroot<IMsdrDataReader>*)&agilentSlot, reader);
